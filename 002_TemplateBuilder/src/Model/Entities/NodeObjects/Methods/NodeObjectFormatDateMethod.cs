@@ -1,0 +1,47 @@
+using System;
+
+namespace TemplateBuilder.Model.Entities.NodeObjects.Methods
+{
+    public class NodeObjectFormatDateMethod : NodeObjectMethod
+    {
+        private string parameter;
+
+        private string Parameter
+        {
+            get
+            {
+                return parameter;
+            }
+
+            set
+            {
+                string tempParameter = value;
+                if (IsParameterValid(tempParameter))
+                    parameter = tempParameter;
+                else
+                    throw new DateTimeFormatException(ErrorType.DATETIME_FORMAT_NOT_VALID + " Entered format: " + tempParameter);
+            }
+        }
+
+        public NodeObjectFormatDateMethod(string parameter)
+        {
+            Parameter = parameter;
+            MethodType = ENodeObjectMethodType.FormatDate;
+        }
+
+        public override string ToString()
+        {
+            return ".formatDate(\"" + Parameter + "\")";
+        }
+
+        private bool IsParameterValid(string parameter)
+        {
+            if (parameter.Equals(string.Empty))
+                return false;
+            DateTime currentDateTime = DateTime.Now;
+            if (!DateTime.TryParse(currentDateTime.ToString(parameter), out currentDateTime))
+                return false;
+            return true;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenLib.Data
+{
+    public class DataAttribute
+    {
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+}

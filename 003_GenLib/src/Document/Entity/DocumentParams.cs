@@ -1,0 +1,6 @@
+namespace GenLib.Document.Entity
+{
+    public abstract class DocumentParams
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenLib.Entity
+{
+    public abstract class Base
+    {
+        public ElementRange ElementRange { get; set; }
+    }
+}
