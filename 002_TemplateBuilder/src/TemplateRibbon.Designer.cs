@@ -10,6 +10,14 @@ namespace TemplateBuilder
         internal RibbonGroup metadataGroup;
         internal RibbonGroup toolsGroup;
         internal RibbonGroup generationGroup;
+        internal RibbonButton loadButton;
+        internal RibbonButton showTreeButton;
+        internal RibbonButton collapseTreeButton;
+        internal RibbonGallery methodsGallery;
+        internal RibbonGallery directivesGallery;
+        internal RibbonButton showErrorsButton;
+        internal RibbonButton collapseErrorsButton;
+        internal RibbonButton generateButton;
 
         public TemplateRibbon()
             : base(Globals.Factory.GetRibbonFactory())

@@ -1,9 +1,7 @@
 using System;
 using Microsoft.Office.Tools.Ribbon;
 using TemplateBuilder.Model.Services;
-using TemplateBuilder.Model.Elements;
 using TemplateBuilder.Forms;
-using TemplateBuilder.Model.Visitors;
 using System.Windows.Forms;
 
 namespace TemplateBuilder

@@ -28,7 +28,7 @@ namespace GenLib.Builder
                 Dictionary<string, ControllingVariable> next = controllingVariables[i];
                 if (next.ContainsKey(variable.Identificator))
                 {
-                    return next[variable.Identificator].DataObject;
+                    return FindDataObjectByProperties(next[variable.Identificator].DataObject, variable);
                 }
             }
 
@@ -37,25 +37,30 @@ namespace GenLib.Builder
 
         private static DataObject FindDataObjectInExternalData(Variable variable, DataObject dataRoot)
         {
-            DataObject finalDataObject = dataRoot;
-            if (variable.Identificator.Equals(finalDataObject.Name))
+            if (variable.Identificator.Equals(dataRoot.Name))
             {
-                foreach (PropertyOrMethod prop in variable.PropertyOrMethodList)
-                {
-                    if (prop.IsMethod)
-                    {
-                        return null;
-                    }
-                    finalDataObject = GetDescendant(finalDataObject.Descendants, prop.Name);
-                    if (finalDataObject == null)
-                    {
-                        return null;
-                    }
-                }
+                return FindDataObjectByProperties(dataRoot, variable);
             }
             else
             {
                 return null;
+            }
+        }
+
+        private static DataObject FindDataObjectByProperties(DataObject dataObject, Variable variable)
+        {
+            DataObject finalDataObject = dataObject;
+            foreach (PropertyOrMethod prop in variable.PropertyOrMethodList)
+            {
+                if (prop.IsMethod)
+                {
+                    return null;
+                }
+                finalDataObject = GetDescendant(finalDataObject.Descendants, prop.Name);
+                if (finalDataObject == null)
+                {
+                    return null;
+                }
             }
 
             return finalDataObject;

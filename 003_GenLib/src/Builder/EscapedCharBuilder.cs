@@ -1,3 +1,4 @@
+using GenLib.Document;
 using GenLib.Entity;
 using GenLib.Methods;
 
@@ -14,6 +15,7 @@ namespace GenLib.Builder{
         public void Build()
         {
             AddChar(EscapedChar.Character);
+            DocumentManager.Instance.InsertValueAtRange(EscapedChar.Character.ToString(), EscapedChar.ElementRange);
         }
     }
 }

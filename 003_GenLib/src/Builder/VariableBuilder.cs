@@ -170,7 +170,7 @@ namespace GenLib.Builder{
                         }
                     }
                 }
-                else
+                if (!found && xmlObject.Attributes != null)
                 {
                     foreach (DataAttribute att in xmlObject.Attributes)
                     {
@@ -212,7 +212,7 @@ namespace GenLib.Builder{
                             }
                         }
                     }
-                    else
+                    if (!found && xmlObject.Attributes != null)
                     {
                         foreach (DataAttribute att in xmlObject.Attributes)
                         {
@@ -236,6 +236,10 @@ namespace GenLib.Builder{
                 }
             }
 
+            if (value == null)
+            {
+                throw new DataException(ErrorType.ATTRIBUTE_DOES_NOT_EXIST);
+            }
             return value;
         }
 

@@ -33,7 +33,7 @@ namespace GenLib.Document
         /// <param name="document">The document.</param>
         private void ProcessIncludeDirectives(Word.Document document)
         {
-            var matches = INCLUDE_REGEX.Matches(document.Content.Text);
+            var matches = INCLUDE_REGEX.Matches(document.Content.Text.Replace("\u0007", ""));
             while (matches != null && matches.Count > 0)
             {
                 //Include directive needs to be replaced by text from file, so we need to replace matches from end
@@ -44,7 +44,7 @@ namespace GenLib.Document
                     var groups = match.Groups;
                     ReplaceIncludeDirectives(document, groups["path"].Value, match.Index, match.Index + match.Length);
                 }
-                matches = INCLUDE_REGEX.Matches(document.Content.Text);
+                matches = INCLUDE_REGEX.Matches(document.Content.Text.Replace("\u0007", ""));
             }
         }
 

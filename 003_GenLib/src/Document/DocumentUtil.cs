@@ -24,7 +24,7 @@ namespace GenLib.Document
                 throw new FileNotFoundException(ErrorType.FILE_NOT_FOUND + "File path: " + filePath);
             }
             var wordBeforeAppl = GetWordProcesses();
-            Word.Application wordApplication = (Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+            Word.Application wordApplication = new Word.Application();
             var wordAfterAppl = GetWordProcesses();
             GetCurrentProcess(wordBeforeAppl, wordAfterAppl);
             wordApplication.Visible = false;

@@ -1,19 +1,24 @@
 using GenLib.Entity;
 using System;
+using System.Globalization;
 
 namespace GenLib.Methods
 {
     public static class MethodsLib
     {
+        private const string CURRENT_DATE_FORMAT = "dd.MM.yyyy";
+
         public static string MethodCurrentDate()
         {
-            return DateTime.Now.ToString("dd.MM.yyyy");
+            return DateTime.Now.ToString(CURRENT_DATE_FORMAT);
         }
 
         public static string MethodFormatDate(string input, Parameter parameter)
         {
             DateTime date;
-            if (!DateTime.TryParse(input, out date))
+            // a date as currentDate writes it, else as the machine's culture reads it
+            if (!DateTime.TryParseExact(input, CURRENT_DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                && !DateTime.TryParse(input, out date))
             {
                 throw new DateTimeFormatException(ErrorType.DATETIME_VALUE_NOT_VALID);
             }
@@ -25,7 +30,10 @@ namespace GenLib.Methods
 
             string format = parameter.ValueStr;
 
-            if (!DateTime.TryParse(date.ToString(format), out date))
+            // the formatted date must read back as a date where the format is the date pattern
+            DateTimeFormatInfo formatInfo = (DateTimeFormatInfo)DateTimeFormatInfo.CurrentInfo.Clone();
+            formatInfo.ShortDatePattern = format;
+            if (!DateTime.TryParse(date.ToString(format), formatInfo, DateTimeStyles.None, out _))
             {
                 throw new DateTimeFormatException(ErrorType.DATETIME_FORMAT_NOT_VALID);
             }

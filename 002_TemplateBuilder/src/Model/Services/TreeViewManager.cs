@@ -47,12 +47,12 @@ namespace TemplateBuilder.Model.Services
         private static ImageList SetImageList()
         {
             ImageList imageList = new ImageList();
-            System.Drawing.Image nodeImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("WebSiteMapHierarchView", 16, 16));
-            System.Drawing.Image dateTimeImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeMediumDate", 16, 16));
-            System.Drawing.Image numberImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeNumber", 28, 28));
-            System.Drawing.Image textImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeRichText", 26, 26));
-            System.Drawing.Image directiveImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("ToolboxGallery", 20, 20));
-            System.Drawing.Image defaultImage = ImageConvertor.Convert(DocsGen.Globals.ThisAddIn.Application.CommandBars.GetImageMso("WebSiteMapHierarchView", 24, 24));
+            System.Drawing.Image nodeImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("WebSiteMapHierarchView", 16, 16));
+            System.Drawing.Image dateTimeImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeMediumDate", 16, 16));
+            System.Drawing.Image numberImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeNumber", 28, 28));
+            System.Drawing.Image textImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("DataTypeRichText", 26, 26));
+            System.Drawing.Image directiveImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("ToolboxGallery", 20, 20));
+            System.Drawing.Image defaultImage = ImageConvertor.Convert(Globals.ThisAddIn.Application.CommandBars.GetImageMso("WebSiteMapHierarchView", 24, 24));
             imageList.Images.Add(Constants.NODE_IMAGE_KEY, nodeImage);
             imageList.Images.Add(Constants.DATE_TIME_IMAGE_KEY, dateTimeImage);
             imageList.Images.Add(Constants.NUMBER_IMAGE_KEY, numberImage);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace TemplateBuilder.Model.Entities.NodeObjects.Methods
 {
@@ -39,7 +40,10 @@ namespace TemplateBuilder.Model.Entities.NodeObjects.Methods
             if (parameter.Equals(string.Empty))
                 return false;
             DateTime currentDateTime = DateTime.Now;
-            if (!DateTime.TryParse(currentDateTime.ToString(parameter), out currentDateTime))
+            // the formatted date must read back as a date where the format is the date pattern
+            DateTimeFormatInfo formatInfo = (DateTimeFormatInfo)DateTimeFormatInfo.CurrentInfo.Clone();
+            formatInfo.ShortDatePattern = parameter;
+            if (!DateTime.TryParse(currentDateTime.ToString(parameter), formatInfo, DateTimeStyles.None, out currentDateTime))
                 return false;
             return true;
         }

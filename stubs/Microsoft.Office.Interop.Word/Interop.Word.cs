@@ -9,7 +9,6 @@ namespace Microsoft.Office.Interop.Word {
     [DefaultMemberAttribute("Range")]
     [GuidAttribute("0002094E-0000-0000-C000-000000000046")]
     [ComImport()]
-    [TypeIdentifierAttribute()]
     public interface Cell {
         
         [DispIdAttribute(0)]
@@ -24,7 +23,6 @@ namespace Microsoft.Office.Interop.Word {
     [GuidAttribute("0002094B-0000-0000-C000-000000000046")]
     [ComImport()]
     [DefaultMemberAttribute("Item")]
-    [TypeIdentifierAttribute()]
     public interface Columns : IEnumerable {
         
         [DispIdAttribute(2)]
@@ -38,7 +36,6 @@ namespace Microsoft.Office.Interop.Word {
     [GuidAttribute("0002096C-0000-0000-C000-000000000046")]
     [ComImport()]
     [DefaultMemberAttribute("Item")]
-    [TypeIdentifierAttribute()]
     public interface Documents : IEnumerable {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -113,7 +110,6 @@ namespace Microsoft.Office.Interop.Word {
     [DefaultMemberAttribute("Text")]
     [GuidAttribute("0002095E-0000-0000-C000-000000000046")]
     [ComImport()]
-    [TypeIdentifierAttribute()]
     public interface Range {
         
         [DispIdAttribute(0)]
@@ -217,12 +213,13 @@ namespace Microsoft.Office.Interop.Word {
         void PasteAndFormat(
                     [InAttribute()]
                     WdRecoveryType Type);
+
+        void Select();
     }
 
     [GuidAttribute("00020950-0000-0000-C000-000000000046")]
     [ComImport()]
     [DefaultMemberAttribute("Range")]
-    [TypeIdentifierAttribute()]
     public interface Row {
         
         [DispIdAttribute(0)]

@@ -1,0 +1,9 @@
+namespace TemplateBuilder.Model.Entities
+{
+    public enum EDataType
+    {
+        String,
+        Integer,
+        DateTime
+    }
+}

@@ -1,0 +1,8 @@
+namespace TemplateBuilder.Model.Entities.NodeObjects.Directives
+{
+    public enum ENodeObjectDirectiveType
+    {
+        Foreach,
+        TableForeach
+    }
+}

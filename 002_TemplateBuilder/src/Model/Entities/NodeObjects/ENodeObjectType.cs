@@ -1,0 +1,8 @@
+namespace TemplateBuilder.Model.Entities.NodeObjects
+{
+    public enum ENodeObjectType
+    {
+        Attribute,
+        Element
+    }
+}

@@ -1,0 +1,7 @@
+namespace TemplateBuilder.Model.Entities.NodeObjects.Methods
+{
+    public enum ENodeObjectMethodType
+    {
+        FormatDate
+    }
+}
