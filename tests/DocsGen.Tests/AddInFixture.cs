@@ -45,6 +45,7 @@ namespace DocsGen.Tests
                 Application.Run();
             });
             uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
             uiThread.Start();
             ready.Wait();
         }

@@ -246,6 +246,11 @@ namespace DocsGen.Tests
 
             Assert.Equal(caption, result.Result.Single());
             Assert.Equal(output, File.ReadAllText(outputFile));
+            for (int wait = 0; !addIn.Run(() => form.IsDisposed); wait++)
+            {
+                Assert.True(wait < 400, "the form stays open");
+                System.Threading.Thread.Sleep(50);
+            }
         }
 
         [Fact]
