@@ -60,7 +60,6 @@ namespace Microsoft.Office.Interop.Word
     {
         internal const char CELL_MARK = '\u001F';
         internal const char ROW_MARK = '\u001E';
-        private static string clipboard = string.Empty;
 
         private readonly List<WeakReference<RangeClass>> ranges = new List<WeakReference<RangeClass>>();
         private readonly string path;
@@ -161,10 +160,6 @@ namespace Microsoft.Office.Interop.Word
             return position >= end ? position + delta : start;
         }
 
-        internal void Copy(int start, int end) => clipboard = chars.ToString(start, end - start);
-
-        internal string Clipboard => clipboard;
-
         /// <summary>The tables that touch the given span, each as a live range over its rows.</summary>
         internal TablesClass TablesIn(int start, int end)
         {
@@ -203,6 +198,7 @@ namespace Microsoft.Office.Interop.Word
 
     public class RangeClass : Range
     {
+        private static string clipboard = string.Empty;
         private readonly DocumentClass document;
         internal int start;
         internal int end;
@@ -269,9 +265,9 @@ namespace Microsoft.Office.Interop.Word
             return (int)Count;
         }
 
-        public void Copy() => document.Copy(start, end);
+        public void Copy() => clipboard = document.chars.ToString(start, end - start);
 
-        public void Paste() => Put(start, end, document.Clipboard);
+        public void Paste() => Put(start, end, clipboard);
 
         public int Delete(ref object Unit, ref object Count)
         {
