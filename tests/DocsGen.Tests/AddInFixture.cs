@@ -59,7 +59,7 @@ namespace DocsGen.Tests
         public void Run(Action action)
         {
             Exception error = null;
-            invoker.Invoke(new Action(() =>
+            IAsyncResult call = invoker.BeginInvoke(new Action(() =>
             {
                 try
                 {
@@ -70,6 +70,7 @@ namespace DocsGen.Tests
                     error = exception;
                 }
             }));
+            Assert.True(call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)), "the UI thread is held, by a message box or dialog");
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -98,8 +99,8 @@ namespace DocsGen.Tests
 
         public void Dispose()
         {
-            invoker.Invoke(new Action(Application.ExitThread));
-            uiThread.Join();
+            invoker.BeginInvoke(new Action(Application.ExitThread));
+            uiThread.Join(TimeSpan.FromSeconds(30));
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match = null) where T : Control => All(parent).OfType<T>().First(control => match == null || match(control));

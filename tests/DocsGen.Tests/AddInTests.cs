@@ -17,8 +17,9 @@ namespace DocsGen.Tests
                 { ""Name"": ""customer"", ""Label"": ""Customer"", ""Attributes"": [ { ""DataType"": ""String"", ""Name"": ""name"", ""Label"": ""Name"" } ] },
                 { ""Name"": ""items"", ""Label"": ""Items"", ""IsArray"": true, ""Descendants"": [ { ""Name"": ""item"", ""Label"": ""Item"", ""Attributes"": [
                     { ""DataType"": ""String"", ""Name"": ""name"", ""Label"": ""Name"" },
-                    { ""DataType"": ""String"", ""Name"": ""price"", ""Label"": ""Price"" },
-                    { ""DataType"": ""Integer"", ""Name"": ""quantity"", ""Label"": ""Quantity"" } ] } ] } ] }";
+                    { ""DataType"": ""String"", ""Name"": ""price"", ""Label"": ""Price"" }" + QUANTITY + @" ] } ] } ] }";
+        private const string QUANTITY = @",
+                    { ""DataType"": ""Integer"", ""Name"": ""quantity"", ""Label"": ""Quantity"" }";
 
         private readonly AddInFixture addIn;
         private readonly TreeView tree;
@@ -154,10 +155,12 @@ namespace DocsGen.Tests
             Assert.Equal("Lines:#foreach ($line in $invoice.items)\n\n#end\n", addIn.DocumentText);
         }
 
-        [Fact]
-        public void AnArrayNodeWithTableForeachTypesTheTableOfTheChosenColumns()
+        [Theory]
+        [InlineData(true, "Name|Price|Quantity|\n${row.name}|${row.price}|${row.quantity}|")]
+        [InlineData(false, "Name|Price|Name|\n${row.name}|${row.price}|${row.name}|")]
+        public void AnArrayNodeWithTableForeachTypesTheTableOfTheChosenColumns(bool withQuantity, string table)
         {
-            Load(METADATA);
+            Load(withQuantity ? METADATA : METADATA.Replace(QUANTITY, ""));
             addIn.SetDocument("Lines:\n", cursorAt: "\n");
 
             addIn.Run(() => ClickNode(tree, "items"));
@@ -176,8 +179,7 @@ namespace DocsGen.Tests
             Assert.Equal(4, columns.ColumnCount);
             addIn.Run(() => Find<Button>(form, button => button.Text == "Add").PerformClick());
 
-            Assert.Equal("Lines:#tableforeach ($row in $invoice.items)\nName|Price|Quantity|\n${row.name}|${row.price}|${row.quantity}|\n#end\n",
-                addIn.DocumentText);
+            Assert.Equal("Lines:#tableforeach ($row in $invoice.items)\n" + table + "\n#end\n", addIn.DocumentText);
         }
 
         [Fact]

@@ -25,8 +25,9 @@ namespace DocsGen.Tests
         [Fact]
         public void FormatDateFormatsDataDatesAndTheCurrentDate()
         {
-            Assert.Equal("05.03.2024 / " + DateTime.Now.ToString("yyyy-MM-dd"),
-                GenerationTests.Generate("${invoice.header.date.formatDate(\"dd.MM.yyyy\")} / ${currentDate().formatDate(\"yyyy-MM-dd\")}").TrimEnd());
+            Assert.Equal("05.03.2024 / 2024-03-05, 05.03.2024 / " + DateTime.Now.ToString("yyyy-MM-dd"),
+                GenerationTests.Generate("${invoice.header.date.formatDate(\"dd.MM.yyyy\")} / ${invoice.due.formatDate(\"yyyy-MM-dd\")}, ${invoice.due} / "
+                    + "${currentDate().formatDate(\"yyyy-MM-dd\")}").TrimEnd());
         }
 
         [Theory]

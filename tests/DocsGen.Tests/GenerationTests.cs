@@ -9,7 +9,7 @@ namespace DocsGen.Tests
 {
     public class GenerationTests
     {
-        internal const string DATA = @"{ ""Name"": ""invoice"", ""Attributes"": [ { ""Name"": ""number"", ""Value"": ""2024-001"" } ], ""Descendants"": [
+        internal const string DATA = @"{ ""Name"": ""invoice"", ""Attributes"": [ { ""Name"": ""number"", ""Value"": ""2024-001"" }, { ""Name"": ""due"", ""Value"": ""05.03.2024"" } ], ""Descendants"": [
             { ""Name"": ""header"", ""Attributes"": [ { ""Name"": ""date"", ""Value"": ""2024-03-05"" } ] },
             { ""Name"": ""customer"", ""Attributes"": [ { ""Name"": ""name"", ""Value"": ""ACME"" } ] },
             { ""Name"": ""items"", ""Descendants"": [

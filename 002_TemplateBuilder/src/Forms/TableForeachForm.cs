@@ -54,14 +54,14 @@ namespace TemplateBuilder.Forms
 
             tableComboBox2.Items.AddRange(Attributes.ToArray());
             ComboBoxes.Add(tableComboBox2);
-            tableComboBox2.SelectedIndex = 1;
-            tableTextBox2.Text = Attributes[1].Label;
+            tableComboBox2.SelectedIndex = 1 % Attributes.Count;
+            tableTextBox2.Text = Attributes[1 % Attributes.Count].Label;
             TextBoxes.Add(tableTextBox2);
 
             tableComboBox3.Items.AddRange(Attributes.ToArray());
             ComboBoxes.Add(tableComboBox3);
-            tableComboBox3.SelectedIndex = 2;
-            tableTextBox3.Text = Attributes[2].Label;
+            tableComboBox3.SelectedIndex = 2 % Attributes.Count;
+            tableTextBox3.Text = Attributes[2 % Attributes.Count].Label;
             TextBoxes.Add(tableTextBox3);
         }
         private List<NodeObjectAttribute> GenerateNodeObjectAttributes(MetadataObject dataObject)

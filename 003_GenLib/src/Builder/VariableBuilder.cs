@@ -176,6 +176,7 @@ namespace GenLib.Builder{
                     {
                         if (att.Name.Equals(props[0].Name))
                         {
+                            index = 1;
                             return att.Value;
                         }
                     }
