@@ -18,7 +18,7 @@ namespace GenLib.Builder
             {
                 if (atom == null)
                 {
-                    return;
+                    continue;
                 }
                 switch (atom.Type)
                 {
