@@ -85,11 +85,12 @@ namespace TemplateBuilder.Forms
         {
             statusImage.Image = OkImage;
             statusLbl.Text = "No Errors";
-            // Removes the label in each row before the row count is reset.
+            // Removes and disposes the label in each row before the row count is reset.
             for (int inx = 0; inx < this.tableLayoutPanel1.RowCount; inx++)
             {
                 Control control = tableLayoutPanel1.GetControlFromPosition(0, inx);
                 tableLayoutPanel1.Controls.Remove(control);
+                control?.Dispose();
             }
             // Resets rows so the next AddError starts again at row 0.
             this.tableLayoutPanel1.RowCount = 0;

@@ -357,8 +357,9 @@ namespace TemplateBuilder.Forms
 
         private void ShowAddButton()
         {
-            // A fresh button per click; it starts disabled and is enabled by the attribute path or
-            // by a directive choice.
+            // A fresh button per click, the previous one disposed; it starts disabled and is
+            // enabled by the attribute path or by a directive choice.
+            addButton?.Dispose();
             addButton = new Button
             {
                 Size = new System.Drawing.Size(75, 23),

@@ -62,7 +62,7 @@ namespace DocsGen.Services
             if (Globals.ThisAddIn.Application.Options.Overtype) // overwriting document is done by inserting - typing 
                 Globals.ThisAddIn.Application.Options.Overtype = false; // == inserting
 
-            if (WordSelection.Type == WdSelectionType.wdSelectionIP) //must check selection is IP - insertion point (in the middle) 
+            if (WordSelection.Type == WdSelectionType.wdSelectionIP || WordSelection.Type == WdSelectionType.wdSelectionNormal) //must check selection is IP - insertion point (in the middle) - or selected text, which the mark replaces
                 WordSelection.TypeText(markToInsert);
 
             Globals.ThisAddIn.Application.Options.Overtype = isInsert;

@@ -27,7 +27,7 @@ namespace TemplateBuilder.Model.Entities.NodeObjects.Directives
         {
             ControllingVariable = controllingVariable;
             NodeObjectFullName = nodeObjectFullName;
-            DirectiveType = ENodeObjectDirectiveType.Foreach;
+            DirectiveType = ENodeObjectDirectiveType.TableForeach;
         }
 
         public override string ToString()
