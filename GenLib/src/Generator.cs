@@ -19,7 +19,7 @@ namespace GenLib
         public string Generate(string inputText, DataObject dataRoot)
         {
             // PARSE INPUT TO AST
-            DocsGenLexer lex = new DocsGenLexer(new AntlrInputStream(inputText.ToString()));
+            DocsGenLexer lex = new DocsGenLexer(new AntlrInputStream(inputText));
             DocsGenParser parser = new DocsGenParser(new CommonTokenStream(lex));
             parser.RemoveErrorListeners();
             parser.AddErrorListener(SyntaxErrorListener.Instance);
@@ -36,7 +36,7 @@ namespace GenLib
         public Parse Analyze(string inputText)
         {
             // PARSE INPUT TO AST
-            DocsGenLexer lex = new DocsGenLexer(new AntlrInputStream(inputText.ToString()));
+            DocsGenLexer lex = new DocsGenLexer(new AntlrInputStream(inputText));
             DocsGenParser parser = new DocsGenParser(new CommonTokenStream(lex));
             parser.RemoveErrorListeners();
             parser.AddErrorListener(SyntaxErrorListener.Instance);

@@ -131,7 +131,7 @@ namespace GenLib.Builder{
         }
 
         /// <summary>
-        /// Gets the variable value defined in variable through the xml data.
+        /// Gets the variable value defined in variable through the data.
         /// </summary>
         /// <returns>
         /// The value.
@@ -139,7 +139,7 @@ namespace GenLib.Builder{
         private string FindValueInData(out int index)
         {
             index = -1;
-            DataObject xmlObject = DataRoot;
+            DataObject dataObject = DataRoot;
             List<PropertyOrMethod> props = Variable.PropertyOrMethodList;
             if (props == null || props.Count <= 0)
             {
@@ -152,27 +152,27 @@ namespace GenLib.Builder{
             }
 
             bool found = false;
-            if (Variable.Identificator.Equals(xmlObject.Name))
+            if (Variable.Identificator.Equals(dataObject.Name))
             {
                 if (props[0].IsMethod)
                 {
                     throw new CustomSyntaxException(ErrorType.METHOD_IS_NOT_ALLOWED);
                 }
-                if (xmlObject.Descendants != null && xmlObject.Descendants.Count > 0)
+                if (dataObject.Descendants != null && dataObject.Descendants.Count > 0)
                 {
-                    foreach (DataObject xmlObject2 in xmlObject.Descendants)
+                    foreach (DataObject descendant in dataObject.Descendants)
                     {
-                        if (xmlObject2.Name.Equals(props[0].Name))
+                        if (descendant.Name.Equals(props[0].Name))
                         {
-                            xmlObject = (DataObject)xmlObject2;
+                            dataObject = descendant;
                             found = true;
                             break;
                         }
                     }
                 }
-                if (!found && xmlObject.Attributes != null)
+                if (!found && dataObject.Attributes != null)
                 {
-                    foreach (DataAttribute att in xmlObject.Attributes)
+                    foreach (DataAttribute att in dataObject.Attributes)
                     {
                         if (att.Name.Equals(props[0].Name))
                         {
@@ -199,23 +199,23 @@ namespace GenLib.Builder{
                     break;
                 }
                 found = false;
-                if (props[i].Name.Equals(xmlObject.Name))
+                if (props[i].Name.Equals(dataObject.Name))
                 {
-                    if (xmlObject.Descendants != null && xmlObject.Descendants.Count > 0)
+                    if (dataObject.Descendants != null && dataObject.Descendants.Count > 0)
                     {
-                        foreach (DataObject xmlObject2 in xmlObject.Descendants)
+                        foreach (DataObject descendant in dataObject.Descendants)
                         {
-                            if (xmlObject2.Name.Equals(props[i + 1].Name))
+                            if (descendant.Name.Equals(props[i + 1].Name))
                             {
-                                xmlObject = (DataObject)xmlObject2;
+                                dataObject = descendant;
                                 found = true;
                                 break;
                             }
                         }
                     }
-                    if (!found && xmlObject.Attributes != null)
+                    if (!found && dataObject.Attributes != null)
                     {
-                        foreach (DataAttribute att in xmlObject.Attributes)
+                        foreach (DataAttribute att in dataObject.Attributes)
                         {
                             if (att.Name.Equals(props[i + 1].Name))
                             {

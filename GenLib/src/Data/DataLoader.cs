@@ -40,7 +40,7 @@ namespace GenLib.Data
         private bool ValidateDataJSON(string path)
         {
             string json = File.ReadAllText(path);
-            string schema = Properties.Resources.data_schema.ToString();
+            string schema = Properties.Resources.data_schema;
 
             try
             {

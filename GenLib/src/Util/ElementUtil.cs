@@ -1,5 +1,4 @@
 using GenLib.Entity;
-using System;
 
 namespace GenLib.Util
 {
@@ -7,12 +6,7 @@ namespace GenLib.Util
     {
         public static ElementRange GetElementRange(Antlr4.Runtime.ParserRuleContext context) 
         {
-            string startIndexString = context.Start.StartIndex.ToString();
-            string stopIndexString = context.Stop.StopIndex.ToString();
-            int start = Int32.Parse(startIndexString);
-            int stop = Int32.Parse(stopIndexString);
-            ElementRange elementRange = new ElementRange(start, stop);
-            return elementRange;
+            return new ElementRange(context.Start.StartIndex, context.Stop.StopIndex);
         }
     }
 }
