@@ -57,7 +57,7 @@ namespace DocsGen.Services
         {
             Microsoft.Office.Interop.Word.Application WordApplication = Globals.ThisAddIn.Application;
             Microsoft.Office.Interop.Word.Selection WordSelection = WordApplication.Selection;
-            bool isInsert = WordApplication.Options.Overtype;
+            bool isOvertype = WordApplication.Options.Overtype;
 
             if (Globals.ThisAddIn.Application.Options.Overtype) // overwriting document is done by inserting - typing 
                 Globals.ThisAddIn.Application.Options.Overtype = false; // == inserting
@@ -65,7 +65,7 @@ namespace DocsGen.Services
             if (WordSelection.Type == WdSelectionType.wdSelectionIP || WordSelection.Type == WdSelectionType.wdSelectionNormal) //must check selection is IP - insertion point (in the middle) - or selected text, which the mark replaces
                 WordSelection.TypeText(markToInsert);
 
-            Globals.ThisAddIn.Application.Options.Overtype = isInsert;
+            Globals.ThisAddIn.Application.Options.Overtype = isOvertype;
         }
     }
 

@@ -28,7 +28,7 @@ namespace TemplateBuilder.Model.Services
         private bool ValidateMetadataJSON(string path)
         {
             string tempMetadata = System.IO.File.ReadAllText(path);
-            string tempMetadataSchema = Resources.metadata_schema.ToString();
+            string tempMetadataSchema = Resources.metadata_schema;
 
             try
             {

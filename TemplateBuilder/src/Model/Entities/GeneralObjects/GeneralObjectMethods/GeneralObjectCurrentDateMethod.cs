@@ -18,8 +18,7 @@ namespace TemplateBuilder.Model.Entities.GeneralObjects.GeneralObjectMethods
 
             set
             {
-                string tempParameter = value;
-                parameter = tempParameter;
+                parameter = value;
             }
         }
 

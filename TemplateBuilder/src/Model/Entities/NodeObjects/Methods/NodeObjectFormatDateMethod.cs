@@ -16,11 +16,10 @@ namespace TemplateBuilder.Model.Entities.NodeObjects.Methods
 
             set
             {
-                string tempParameter = value;
-                if (IsParameterValid(tempParameter))
-                    parameter = tempParameter;
+                if (IsParameterValid(value))
+                    parameter = value;
                 else
-                    throw new DateTimeFormatException(ErrorType.DATETIME_FORMAT_NOT_VALID + " Entered format: " + tempParameter);
+                    throw new DateTimeFormatException(ErrorType.DATETIME_FORMAT_NOT_VALID + " Entered format: " + value);
             }
         }
 
